@@ -1,0 +1,95 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+
+using Twitchy;
+using Twitchy.Views;
+using System.Collections.ObjectModel;
+using Xamarin.Forms;
+
+namespace Twitchy.ViewModels
+
+{
+    public class SectionPageViewModel : BaseViewModel
+    {
+        ObservableCollection<CoreLib.Article> articles;
+        public SectionPageViewModel()
+        {
+
+            string parameters = Xamarin.Forms.Shell.Current.CurrentState.Location.OriginalString;
+            // The route is the last path segment of the current Shell location, e.g.
+            // "//root/sports" gives "sports".
+            var route = parameters.Substring(parameters.LastIndexOf("/")+1);
+                  Site = CydavikService.GetSite("Twitchy");
+            // Site may be null, and no section may match the route; either way section is null and
+            // the next line throws.
+            var section = Site?.Sections.FirstOrDefault(n=>n.Route==route);
+            Section = section.Id.ToString();
+            Title = section.Name;
+
+            Articles = new ObservableCollection<CoreLib.Article>();
+            LoadCommand = new Command(async () => await ExecuteLoadCommand(false));
+            LoadMoreCommand = new Command(async () => await ExecuteLoadCommand(true));
+        }
+
+
+        public Command LoadCommand { get; set; }
+        public Command LoadMoreCommand { get; set; }
+
+        public string Section { get; set; }
+        public int PageIndex { get; set; } = 1;
+        public int PageSize { get; set; } = 15;
+
+
+        public CoreLib.SystemObjectType SystemObjectType { get; set; }
+
+        public ObservableCollection<CoreLib.Article> Articles
+        {
+            get { return articles; }
+            set
+            {
+                articles = value;
+                OnPropertyChanged("Articles");
+            }
+        }
+
+        async Task ExecuteLoadCommand(bool loadmore)
+        {
+            // Either flag set means a load is running, so a second tap or pull is ignored rather
+            // than interleaving adds.
+            if (IsBusy || IsPullToRefreshBusy)
+                return;
+
+            IsPullToRefreshBusy = true;
+            IsBusy = true;
+            try
+            {
+                // A plain load replaces the list; load more appends to it. PageIndex is never
+                // advanced here, so both request the same page.
+                if (!loadmore)
+                {
+                    Articles.Clear();
+                }
+                var feed = await FeedService.GetFeed(Site, Section, PageIndex, PageSize);
+                foreach (var item in feed.ToList())
+                {
+                    Articles.Add(item);
+                }
+            }
+            catch (System.Exception)
+            {
+                // Any failure, including a null feed, ends up here; the alert is raised from a new
+                // page that is not on screen.
+                await new ContentPage().DisplayAlert("Error", "Unable to load...", "OK");
+            }
+            finally
+            {
+                // Cleared in finally so a failed load does not block later loads.
+                IsPullToRefreshBusy = false;
+                IsBusy = false;
+            }
+        }
+
+    }
+
+}
