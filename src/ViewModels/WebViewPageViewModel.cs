@@ -2,7 +2,6 @@ using System;
 using System.Windows.Input;
 using Twitchy;
 using Twitchy.CustomRenderer;
-using Xamarin.Forms.PancakeView;
 using Xamarin.Forms;
 using Xamarin.Forms.Xaml;
 using Twitchy.Views;
