@@ -64,23 +64,24 @@ namespace Twitchy.ViewModels
             IsBusy = true;
             try
             {
-                // A plain load replaces the list; load more appends to it. PageIndex is never
-                // advanced here, so both request the same page.
+                // A plain load replaces the list with page 1; load more appends the next page.
                 if (!loadmore)
                 {
                     Articles.Clear();
                 }
-                var feed = await FeedService.GetFeed(Site, Section, PageIndex, PageSize);
+                var page = loadmore ? PageIndex + 1 : 1;
+                var feed = await FeedService.GetFeed(Site, Section, page, PageSize);
                 foreach (var item in feed.ToList())
                 {
                     Articles.Add(item);
                 }
+                PageIndex = page;
             }
             catch (System.Exception)
             {
-                // Any failure, including a null feed, ends up here; the alert is raised from a new
-                // page that is not on screen.
-                await new ContentPage().DisplayAlert("Error", "Unable to load...", "OK");
+                // Any failure, including a null feed, ends up here; the alert is raised from the
+                // Shell that is shown.
+                await Shell.Current.DisplayAlert("Error", "Unable to load...", "OK");
             }
             finally
             {
