@@ -57,7 +57,7 @@ public class Phone : DispatchProxy
             shown = shell.CurrentPage;
             shown.SendAppearing();
         }
-        SpinWait.SpinUntil(() => !((BaseViewModel)shown.BindingContext).IsBusy);
+        SpinWait.SpinUntil(() => !((BaseViewModel)shown.BindingContext).IsBusy, 9000);
         Console.WriteLine(shell.CurrentState.Location + " | " + shown.Title);
         foreach (var item in Screen())
         {
