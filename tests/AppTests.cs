@@ -50,6 +50,7 @@ public class AppTests
     {
         Do("//root/politics");
         Do("tap Bill vetoed");
+        Assert.Equal("Politics", new SectionPageViewModel().Title);
         var viewModel = ViewModel<WebViewPageViewModel>();
         Assert.Equal("https://newsportal.example/2?noheader=1 Bill vetoed True", viewModel.Url + " " + viewModel.WebTitle + " " + viewModel.IsVip);
         Assert.StartsWith("share: Bill vetoed:  https://newsportal.example/2\n", Do("tap Share"));

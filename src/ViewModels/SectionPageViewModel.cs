@@ -17,12 +17,10 @@ namespace Twitchy.ViewModels
         {
 
             string parameters = Xamarin.Forms.Shell.Current.CurrentState.Location.OriginalString;
-            // The route is the last path segment of the current Shell location, e.g.
-            // "//root/sports" gives "sports".
-            var route = parameters.Substring(parameters.LastIndexOf("/")+1);
+            // The route is the section's segment of the current Shell location, e.g.
+            // "//root/sports" or "//root/sports/webview" gives "sports".
+            var route = parameters.Split('/')[3];
                   Site = CydavikService.GetSite("Twitchy");
-            // Site may be null, and no section may match the route; either way section is null and
-            // the next line throws.
             var section = Site?.Sections.FirstOrDefault(n=>n.Route==route);
             Section = section.Id.ToString();
             Title = section.Name;
