@@ -16,10 +16,10 @@ namespace Twitchy.ViewModels
         public SectionPageViewModel()
         {
 
-            string parameters = Xamarin.Forms.Shell.Current.CurrentState.Location.OriginalString;
+            string location = Shell.Current.CurrentState.Location.OriginalString;
             // The route is the section's segment of the current Shell location, e.g.
             // "//root/sports" or "//root/sports/webview" gives "sports".
-            var route = parameters.Split('/')[3];
+            var route = location.Split('/')[3];
                   Site = CydavikService.GetSite("Twitchy");
             var section = Site?.Sections.FirstOrDefault(n=>n.Route==route);
             Section = section.Id.ToString();
@@ -69,7 +69,7 @@ namespace Twitchy.ViewModels
                 }
                 var page = loadmore ? PageIndex + 1 : 1;
                 var feed = await FeedService.GetFeed(Site, Section, page, PageSize);
-                foreach (var item in feed.ToList())
+                foreach (var item in feed)
                 {
                     Articles.Add(item);
                 }

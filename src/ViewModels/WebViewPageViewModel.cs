@@ -34,10 +34,10 @@ namespace Twitchy.ViewModels
         {
             set
             {
-                // Anything other than "true" or "false" in any case leaves vi false, so a bad
+                // Anything other than "true" or "false" in any case leaves isVip false, so a bad
                 // value means not VIP.
-                bool.TryParse(value, out bool vi);
-                IsVip = vi;
+                bool.TryParse(value, out bool isVip);
+                IsVip = isVip;
                 OnPropertyChanged("IsVip");
             }
         }
